@@ -1,0 +1,76 @@
+/*
+ * Holds the changing state of one run: the constructor gives every field a starting value, with
+ * page and scroll position at 1 and all lists empty, and SetData later swaps in the result and log
+ * lists and stamps the time.
+ */
+using System;
+using System.Collections.Generic;
+
+namespace Obsalin;
+
+public class AppSession
+{
+    public string Code { get; set; }
+    public string Name { get; set; }
+    public string LastProcess { get; set; }
+    public string SearchKeyword { get; set; }
+    public string Category { get; set; }
+    public int TargetLimit { get; set; }
+    public bool IsDebug { get; set; }
+    public bool IsLoadImage { get; set; }
+    public int Page { get; set; }
+    public int ScrollKe { get; set; }
+    public bool IsProcessing { get; set; }
+    public bool IsStopScroll { get; set; }
+    public AppSettings Cfg { get; set; }
+    public List<LeadTarget> Targets { get; set; }
+    public List<Lead> Results { get; set; }
+    public List<Log> Logs { get; set; }
+    public List<string> ListIds { get; set; }
+    public List<string> ListIdsStr { get; set; }
+    public int JmlInsert { get; set; }
+    public int JmlUpdate { get; set; }
+    public int JmlIgnored { get; set; }
+    public DateTime LastUpdate { get; set; }
+
+    public AppSession(string code, string name, AppSettings cfg)
+    {
+        Code = code;
+        Name = name;
+        LastProcess = "";
+        SearchKeyword = "";
+        Category = "";
+        // Defaults to 10 targets, though nothing in this class enforces the limit.
+        TargetLimit = 10;
+        IsDebug = false;
+        IsLoadImage = false;
+        Page = 1;
+        ScrollKe = 1;
+        IsProcessing = false;
+        IsStopScroll = false;
+
+        Cfg = cfg;
+        Targets = new List<LeadTarget>();
+        Results = new List<Lead>();
+        Logs = new List<Log>();
+        ListIds = new();
+        ListIdsStr = new();
+
+        JmlInsert = 0;
+        JmlUpdate = 0;
+        JmlIgnored = 0;
+        // Stored in UTC, so a caller showing it must convert it to local time.
+        LastUpdate = DateTime.UtcNow;
+    }
+
+    /// <summary>
+    /// Stores both lists by reference rather than copying them, so later changes by the caller show
+    /// here, while Targets, ListIds and the counters keep their values.
+    /// </summary>
+    public void SetData(List<Lead> results, List<Log> logs)
+    {
+        Results = results;
+        Logs = logs;
+        LastUpdate = DateTime.UtcNow;
+    }
+}
