@@ -134,7 +134,7 @@ namespace Obsalin
                     string formatValid = StringHelper.GetBetween(format, Module1.SERT("㰁", 1582316585), Module1.SERT("\uE3F5", 1878844380));
                     if (string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
                     {
-                        string[] ar = this.FilterPhoneInitial.Text.Split(Module1.SERT("◝", 2029266406), StringSplitOptions.None);
+                        string[] ar = this.FilterPhoneInitial.Text.Split(new[] { Module1.SERT("◝", 2029266406) }, StringSplitOptions.None);
                         List<string> List = new List<string>();
                         foreach (string item in ar)
                         {
