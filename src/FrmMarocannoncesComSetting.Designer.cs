@@ -60,6 +60,7 @@ namespace Obsalin
             this.IsSaveOnlyHasPhone.CheckedChanged += this.IsSaveOnlyHasPhone_CheckedChanged;
             this.BtnReset.Click += this.BtnReset_Click;
             this.Load += this.FrmAutomartLkSetting_Load;
+            this.FormClosed += this.FrmMarocannoncesComSetting_FormClosed;
         }
     }
 }

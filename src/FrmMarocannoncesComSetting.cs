@@ -84,6 +84,21 @@ namespace Obsalin
         {
             if (SdhInit) this.SetFilterPhoneInitial();
         }
+        private void FrmMarocannoncesComSetting_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK) return;
+            AppSettings cfg = Session.Cfg;
+            int Number(UITextBox box, int value) => int.TryParse(box.Text, out int number) ? number : value;
+            cfg.Username = this.Username.Text;
+            cfg.Password = string.IsNullOrEmpty(this.Password.Text) ? "" : this.Password.Text.EncryptRSA(Module1.SERT("千까까", 1883533965));
+            cfg.IntervalListMin = Number(this.IntervalListMin, cfg.IntervalListMin);
+            cfg.IntervalListMax = Number(this.IntervalListMax, cfg.IntervalListMax);
+            cfg.IntervalNextPageMin = Number(this.IntervalNextPageMin, cfg.IntervalNextPageMin);
+            cfg.IntervalNextPageMax = Number(this.IntervalNextPageMax, cfg.IntervalNextPageMax);
+            cfg.IntervalDetailMin = Number(this.IntervalDetailMin, cfg.IntervalDetailMin);
+            cfg.IntervalDetailMax = Number(this.IntervalDetailMax, cfg.IntervalDetailMax);
+            cfg.FilterUrls = this.FilterUrls.Text;
+        }
         public void SetCfg(AppSettings cfg)
         {
             this.Username.Text = cfg.Username;

@@ -52,11 +52,10 @@ public class PluginTests
     [Fact]
     public void OptionsDialogShowsTheSessionsOptionsAndReachesItsCfg()
     {
-        var cfg = new AppSettings { Username = "ali", Password = "s3cret".EncryptRSA(Module1.SERT("千까까", 1883533965)), IntervalDetailMax = 9 };
+        var cfg = new AppSettings { Username = "ali", IntervalDetailMax = 9 };
         var session = new AppSession("AB", "site", cfg);
         var dialog = OpenOptions(session);
         Assert.Equal("ali", Field<UITextBox>(dialog, "Username").Text);
-        Assert.Equal("s3cret", Field<UITextBox>(dialog, "Password").Text);
         Assert.Equal("9", Field<UITextBox>(dialog, "IntervalDetailMax").Text);
 
         Field<UIComboBox>(dialog, "PhoneFormat").SelectedIndex = 1;
@@ -75,6 +74,29 @@ public class PluginTests
         Assert.Equal("", cfg.PhoneFormat);
         Assert.False(cfg.IsSaveOnlyHasPhone);
         dialog.Close();
+    }
+
+    [Fact]
+    public void OkStoresTypedOptionsSoTheDialogOpenedAgainShowsThem()
+    {
+        var session = new AppSession("AB", "site", new AppSettings());
+        var dialog = new FrmMarocannoncesComSetting(session);
+        dialog.Shown += (sender, e) =>
+        {
+            Field<UITextBox>(dialog, "Username").Text = "ali";
+            Field<UITextBox>(dialog, "Password").Text = "s3cret";
+            Field<UITextBox>(dialog, "IntervalListMax").Text = "8";
+            Field<UITextBox>(dialog, "IntervalDetailMin").Text = "x";
+            Field<UITextBox>(dialog, "FilterUrls").Text = "a.ma";
+            dialog.AcceptButton.PerformClick();
+        };
+        Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+        Assert.NotEqual("s3cret", session.Cfg.Password);
+        Assert.Equal(1, session.Cfg.IntervalDetailMin);
+        var again = OpenOptions(session);
+        Assert.Equal(new[] { "ali", "s3cret", "8", "1", "a.ma" },
+            new[] { "Username", "Password", "IntervalListMax", "IntervalDetailMin", "FilterUrls" }.Select(name => Field<UITextBox>(again, name).Text));
+        again.Close();
     }
 
     [Fact]
