@@ -40,6 +40,7 @@ public class PluginTests
         plugin.PluginForm().Show();
         var session = plugin.FrmPlugin.Session;
         session.JmlInsert = session.JmlUpdate = session.JmlIgnored = 3;
+        session.Results.Add(new Lead());
         await plugin.Start();
         Assert.True(session.IsProcessing);
         Assert.Empty(session.Results);
