@@ -127,7 +127,7 @@ namespace Obsalin
             this.LblOptions.Text = translated.Options;
             this.IsSaveOnlyHasPhone.Text = translated.IsSaveOnlyHasPhone;
             this.LblInterval.Text = translated.Interval;
-            this.LblIntervalList.Text = translated.GetDetail;
+            this.LblIntervalList.Text = translated.GetList;
             this.LblIntervalNextPage.Text = translated.NextPage;
             this.LblIntervalDetail.Text = translated.GetDetail;
             this.LblSecond1.Text = translated.Seconds;

@@ -51,7 +51,7 @@ namespace Obsalin
     {
         public string Options = "Options", Filters = "Filters", Login = "Login", Username = "Username",
             Password = "Password", IsSaveOnlyHasPhone = "Save only ads with a phone", Interval = "Interval",
-            GetDetail = "Get detail", NextPage = "Next page", Seconds = "seconds",
+            GetList = "Get list", GetDetail = "Get detail", NextPage = "Next page", Seconds = "seconds",
             FilterBlockedUrls = "Blocked URLs, one a line", ResetDefault = "Reset default", PhoneInitial = "Phone initial";
     }
 
