@@ -59,7 +59,7 @@ namespace Obsalin
             this.FilterPhoneInitial.TextChanged += this.FilterPhoneInitial_TextChanged;
             this.IsSaveOnlyHasPhone.CheckedChanged += this.IsSaveOnlyHasPhone_CheckedChanged;
             this.BtnReset.Click += this.BtnReset_Click;
-            this.Load += this.FrmAutomartLkSetting_Load;
+            this.Load += this.FrmMarocannoncesComSetting_Load;
             this.FormClosed += this.FrmMarocannoncesComSetting_FormClosed;
         }
     }

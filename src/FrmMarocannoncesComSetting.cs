@@ -64,7 +64,7 @@ namespace Obsalin
             if (SdhInit) this.SetFilterPhoneInitial();
         }
 
-        private void FrmAutomartLkSetting_Load(object sender, EventArgs e)
+        private void FrmMarocannoncesComSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             this.SdhInit = true;
