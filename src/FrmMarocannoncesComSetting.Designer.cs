@@ -27,17 +27,17 @@ namespace Obsalin
             this.LblInterval = new UILabel { Location = new Point(10, 260), Size = new Size(420, 20) };
             this.LblIntervalList = new UILabel { Location = new Point(10, 290), Size = new Size(120, 20) };
             this.IntervalListMin = new UITextBox { Location = new Point(140, 287), Size = new Size(60, 23) };
-            this.uiLabel11 = new UILabel { Location = new Point(205, 290), Size = new Size(15, 20), Text = "-" };
+            this.LblIntervalListDash = new UILabel { Location = new Point(205, 290), Size = new Size(15, 20), Text = "-" };
             this.IntervalListMax = new UITextBox { Location = new Point(225, 287), Size = new Size(60, 23) };
             this.LblSecond1 = new UILabel { Location = new Point(295, 290), Size = new Size(135, 20) };
             this.LblIntervalNextPage = new UILabel { Location = new Point(10, 320), Size = new Size(120, 20) };
             this.IntervalNextPageMin = new UITextBox { Location = new Point(140, 317), Size = new Size(60, 23) };
-            this.uiLabel7 = new UILabel { Location = new Point(205, 320), Size = new Size(15, 20), Text = "-" };
+            this.LblIntervalNextPageDash = new UILabel { Location = new Point(205, 320), Size = new Size(15, 20), Text = "-" };
             this.IntervalNextPageMax = new UITextBox { Location = new Point(225, 317), Size = new Size(60, 23) };
             this.LblSecond2 = new UILabel { Location = new Point(295, 320), Size = new Size(135, 20) };
             this.LblIntervalDetail = new UILabel { Location = new Point(10, 350), Size = new Size(120, 20) };
             this.IntervalDetailMin = new UITextBox { Location = new Point(140, 347), Size = new Size(60, 23) };
-            this.uiLabel1 = new UILabel { Location = new Point(205, 350), Size = new Size(15, 20), Text = "-" };
+            this.LblIntervalDetailDash = new UILabel { Location = new Point(205, 350), Size = new Size(15, 20), Text = "-" };
             this.IntervalDetailMax = new UITextBox { Location = new Point(225, 347), Size = new Size(60, 23) };
             this.LblSecond3 = new UILabel { Location = new Point(295, 350), Size = new Size(135, 20) };
             this.BtnReset = new UISymbolButton { Location = new Point(10, 390), Size = new Size(150, 30) };
@@ -47,9 +47,9 @@ namespace Obsalin
                 this.LblLogin, this.LblUsername, this.Username, this.LblPassword, this.Password,
                 this.LblOptions, this.LblPhoneFormat, this.PhoneFormat, this.LblFilterPhoneInitial, this.FilterPhoneInitial,
                 this.FilterPhoneInitialInfo, this.IsSaveOnlyHasPhone, this.LblInterval,
-                this.LblIntervalList, this.IntervalListMin, this.uiLabel11, this.IntervalListMax, this.LblSecond1,
-                this.LblIntervalNextPage, this.IntervalNextPageMin, this.uiLabel7, this.IntervalNextPageMax, this.LblSecond2,
-                this.LblIntervalDetail, this.IntervalDetailMin, this.uiLabel1, this.IntervalDetailMax, this.LblSecond3,
+                this.LblIntervalList, this.IntervalListMin, this.LblIntervalListDash, this.IntervalListMax, this.LblSecond1,
+                this.LblIntervalNextPage, this.IntervalNextPageMin, this.LblIntervalNextPageDash, this.IntervalNextPageMax, this.LblSecond2,
+                this.LblIntervalDetail, this.IntervalDetailMin, this.LblIntervalDetailDash, this.IntervalDetailMax, this.LblSecond3,
                 this.BtnReset });
             this.TabFilters.Controls.AddRange(new Control[] { this.LblFilterUrls, this.FilterUrls });
             this.Tab1.TabPages.AddRange(new[] { this.TabOptions, this.TabFilters });
