@@ -1,4 +1,3 @@
-#nullable disable
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -73,8 +72,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings settings = new AppSettings();
-            SetCfg(settings);
+            SetCfg(new AppSettings());
         }
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
@@ -145,13 +143,12 @@ namespace Obsalin
                 Session.Cfg.FilterPhoneInitial = this.FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(this.PhoneFormat.Text) && string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
                 {
-                    string format = this.PhoneFormat.Text;
-                    string formatValid = StringHelper.GetBetween(format, Module1.SERT("㰁", 1582316585), Module1.SERT("\uE3F5", 1878844380));
+                    string formatValid = StringHelper.GetBetween(this.PhoneFormat.Text, Module1.SERT("㰁", 1582316585), Module1.SERT("\uE3F5", 1878844380));
                     if (string.IsNullOrEmpty(this.FilterPhoneInitial.Text) == false)
                     {
-                        string[] ar = this.FilterPhoneInitial.Text.Split(new[] { Module1.SERT("◝", 2029266406) }, StringSplitOptions.None);
+                        string[] initials = this.FilterPhoneInitial.Text.Split(new[] { Module1.SERT("◝", 2029266406) }, StringSplitOptions.None);
                         List<string> List = new List<string>();
-                        foreach (string item in ar)
+                        foreach (string item in initials)
                         {
                             List.Add(formatValid + item + Module1.SERT("夲夲", 1057446218));
                         }
